@@ -1,0 +1,109 @@
+namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv1
+{
+    using System.Collections.Generic;
+    using System.Xml;
+    using Zentevik.Obtedex.TherapyDataContainers.DataParsing.Common;
+    using Zentevik.Obtedex.TherapyDataContainers.PTD;
+    using Zentevik.Obtedex.TherapyDataContainers.Utilities;
+
+    /// <summary>
+    /// A GetConfig Response UDFPacket.
+    /// </summary>
+    public class GetConfigResponsePacket : ConfigTypePacket
+    {
+        /// <summary>
+        /// Specifies the offset to the configuration data owned by this packet.
+        /// </summary>
+        public enum PacketTypeSpecificLayout
+        {
+            ConfigResult = 6,
+            BCC = 7,
+            PAYLOAD = 8
+        }
+
+        protected List<RawEvent> _rawEvents = new List<RawEvent>();
+
+        /// <summary>
+        /// Initializes a new instance of the GetConfigResponsePacket class.
+        /// </summary>
+        public GetConfigResponsePacket()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// Gets the PacketType of this UDF packet.
+        /// </summary>
+        public override PacketTypes PacketType
+        {
+            get
+            {
+                return PacketTypes.GetConfigResponse;
+            }
+        }
+
+        /// <summary>
+        /// Gets the <see cref="ConfigStatusType"/> from the packet.
+        /// </summary>
+        public ConfigStatusType ConfigStatus { get; set; }        
+
+        /// <summary>
+        /// Gets the payload length.
+        /// </summary>
+        public int PayloadLength
+        {
+            get
+            {
+                if (this.PacketLength == (int)(PacketTypeSpecificLayout.PAYLOAD))
+                {
+                    return 0;
+                }
+                else
+                {
+                    return (int)this.PacketLength - (int)PacketTypeSpecificLayout.PAYLOAD - UDFv1Packet.CRC_LENGTH;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets the RawEvent collection.
+        /// </summary>
+        public List<RawEvent> RawEvents
+        {
+            get
+            {
+                return _rawEvents;
+            }
+        }
+
+        /// <summary>
+        /// Returns an XML representation of the UDF packet.
+        /// </summary>
+        /// <param name="document">The XML document that this will be a new child of.</param>
+        /// <returns>A new <see cref="XmlNode"/> instance.</returns>
+        public override XmlNode ToXml(XmlDocument document)
+        {
+            XmlNode packetNode = base.ToXml(document);
+            XmlElement getConfigResponseNode = document.CreateElement("GetConfigResponse");
+            packetNode.AppendChild(getConfigResponseNode);
+
+            getConfigResponseNode.SetAttribute("ConfigResult", this.ConfigStatus.ToString());
+
+            if (this.PayloadLength > 0)
+            {
+                List<byte> payload = this.RawUDFData.GetRange((int)PacketTypeSpecificLayout.PAYLOAD, this.PayloadLength);
+                XMLUtility.ToXmlData<byte>(document, getConfigResponseNode, payload, true);
+            }
+
+            if (this.RawEvents != null)
+            {
+                foreach (RawEvent re in this.RawEvents)
+                {
+                    getConfigResponseNode.AppendChild(re.ToXml(document));
+                }
+            }
+
+            return packetNode;
+        }
+    }
+}
