@@ -5,7 +5,7 @@ using Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFvN;
 
 namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2
 {
-    public class UDFv2GetConfigRequestPacket : UDFNonSessionPacket
+    public partial class UDFv2GetConfigRequestPacket : UDFNonSessionPacket
     {
         #region Constants
 

@@ -48,7 +48,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2
                 XmlElement channelDescriptorElement = document.CreateElement("ChannelDescriptor");
                 channelDescriptorsElement.AppendChild(channelDescriptorElement);
 
-                if (this.Family == FamilyTypes.XPAP && this.FamilyContentVersion == 2)
+                if (this.Family == FamilyTypes.xPAP && this.FamilyContentVersion == 2)
                 {
                     XpapFC2PeriodicChannels newRates = XpapFC2PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(XpapFC2PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))

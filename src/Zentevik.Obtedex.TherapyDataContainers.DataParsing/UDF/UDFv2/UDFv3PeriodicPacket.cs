@@ -49,7 +49,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv3
                 XmlElement channelDescriptorElement = document.CreateElement("ChannelDescriptor");
                 channelDescriptorsElement.AppendChild(channelDescriptorElement);
 
-                if (this.Family == FamilyTypes.XPAP && this.FamilyContentVersion == 6)
+                if (this.Family == FamilyTypes.xPAP && this.FamilyContentVersion == 6)
                 {
                     XpapFC6PeriodicChannels newRates = XpapFC6PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(XpapFC6PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))

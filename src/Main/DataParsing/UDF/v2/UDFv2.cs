@@ -1,15 +1,5 @@
 namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2
 {
-    public enum UDFv2ConfigStatusType : int
-    {
-        Acknowledge = 0,
-        Rejected = 1,  // Unable to configure.
-        RejectedConfigIDBad = 2, // Bad Config ID
-        RejectedConfigParameterInvalid = 3, // Parameter invalid.
-        RejectedConfigParameterOutRange = 4, // Parameter out of range.
-        Invalid = 5
-    }
-
     public enum EncoreFC0ErrorIDs : int
     {
         Invalid = -1,

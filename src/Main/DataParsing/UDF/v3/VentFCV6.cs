@@ -38,16 +38,6 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv3
         View_Optional_Screens = 60
     }
 
-    public enum VentFC6TherapyModeCodes : int
-    {
-        Invalid = -1,
-        Cpap = 0,
-        S = 1,
-        ST = 2,
-        T = 3,
-        PC = 4
-    }
-
     public enum VentFC6AlarmSettingsIDs : int
     {
         Invalid = -1,

@@ -29,5 +29,10 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2
         /// This packet contains the fact that the config parameter was too large/small
         /// </summary>
         RejectedConfigParameterOutRange,
+
+        /// <summary>
+        /// This packet contains an invalid status
+        /// </summary>
+        Invalid = 5,
     }
 }
