@@ -3,6 +3,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF
     using System.Collections.Generic;
     using System.Xml;
     using Encore.Logger;
+    using Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Interfaces;
     using Zentevik.Obtedex.TherapyDataContainers.PTD;
     using Zentevik.Obtedex.TherapyDataContainers.Base;
     using Zentevik.Obtedex.TherapyDataContainers.PTD.Periodic;
@@ -195,6 +196,21 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF
         public void AddValidPacket(UDFPacket packet)
         {
             this.validPackets.Add(packet);
+        }
+
+        /// <summary>
+        /// Hands each packet, in order, to the factory to be added to this download, then has the factory finalize it.
+        /// </summary>
+        /// <param name="packets">Packets to add.</param>
+        /// <param name="factory">The factory that adds the packets and finalizes the download.</param>
+        public void ProcessPackets(List<UDFPacket> packets, IUDFDownloadFinishingFactory factory)
+        {
+            foreach (UDFPacket packet in packets)
+            {
+                factory.AddToDownload(this, packet);
+            }
+
+            factory.FinalizeDownload(this);
         }
 
         /// <summary>
