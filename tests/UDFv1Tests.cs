@@ -87,6 +87,11 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
             Assert.Equal(
                 "Data parse error in packet Unknown.   Error message is bad length.  Offending value is 3.  Expected value is 4.",
                 packet.Errors.Last().Message);
+
+            packet.AddError(UDFParserErrorType.DataParseError, "bad {length}", "{7}", null, false);
+            Assert.Equal(
+                "Data parse error in packet Unknown.   Error message is bad {length}.  Offending value is {7}.",
+                packet.Errors.Last().Message);
         }
 
         [Fact]

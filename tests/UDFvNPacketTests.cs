@@ -2,6 +2,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Xml;
     using Xunit;
     using Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2;
@@ -178,6 +179,13 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
             UDFInvalidTypePacket invalid = new UDFInvalidTypePacket { MajorVersion = 2, PacketLength = 6 };
             invalid.AddError(UDFParserErrorType.UnknownFormatVersion, null, 9, null, false);
             Assert.Equal("Unknown format version in packet Unknown.  Offending value is 9.", Assert.Single(invalid.Errors).Message);
+
+            session.AddError(UDFParserErrorType.DataParseError, "bad {x}", null, "}", false);
+            nonSession.AddError(UDFParserErrorType.DataParseError, null, "{", null, false);
+            invalid.AddError(UDFParserErrorType.DataParseError, "{0}", null, null, false);
+            Assert.Equal("Data parse error in packet Unknown.   Error message is bad {x}.  Expected value is }.", session.Errors.Last().Message);
+            Assert.Equal("Data parse error in packet Unknown.  Offending value is {.", nonSession.Errors.Last().Message);
+            Assert.Equal("Data parse error in packet Unknown.   Error message is {0}.", invalid.Errors.Last().Message);
 
             XmlElement invalidXml = XmlTestHelper.ToXml(invalid);
             Assert.Equal("2", invalidXml.GetAttribute("UDFVersion"));

@@ -53,15 +53,15 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFvN
 
             if (message != null)
             {
-                errorMessage.Append("   Error message is " + message + ".");
+                errorMessage.Append("   Error message is " + message.Replace("{", "{{").Replace("}", "}}") + ".");
             }
             if (offendingValue != null)
             {
-                errorMessage.Append("  Offending value is " + offendingValue.ToString() + ".");
+                errorMessage.Append("  Offending value is " + offendingValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
             }
             if (expectedValue != null)
             {
-                errorMessage.Append("  Expected value is " + expectedValue.ToString() + ".");
+                errorMessage.Append("  Expected value is " + expectedValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
             }
 
             string packetIDString = string.Empty;

@@ -123,17 +123,17 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv1
 
             if (message != null)
             {
-                messageBuilder.Append("   Error message is " + message + ".");
+                messageBuilder.Append("   Error message is " + message.Replace("{", "{{").Replace("}", "}}") + ".");
             }
 
             if (offendingValue != null)
             {
-                messageBuilder.Append("  Offending value is " + offendingValue.ToString() + ".");
+                messageBuilder.Append("  Offending value is " + offendingValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
             }
 
             if (expectedValue != null)
             {
-                messageBuilder.Append("  Expected value is " + expectedValue.ToString() + ".");
+                messageBuilder.Append("  Expected value is " + expectedValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
             }
 
             string mode = "Unknown";
