@@ -49,19 +49,19 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFvN
 
         public override void AddError(UDFParserErrorType errorType, string message, object offendingValue, object expectedValue, bool packetIDAvailable)
         {
-            System.Text.StringBuilder errorMessage = new System.Text.StringBuilder(Utility.ConvertEnumToString(errorType));
+            System.Text.StringBuilder errorMessage = new System.Text.StringBuilder();
 
             if (message != null)
             {
-                errorMessage.Append("   Error message is " + message.Replace("{", "{{").Replace("}", "}}") + ".");
+                errorMessage.Append("   Error message is " + message + ".");
             }
             if (offendingValue != null)
             {
-                errorMessage.Append("  Offending value is " + offendingValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
+                errorMessage.Append("  Offending value is " + offendingValue.ToString() + ".");
             }
             if (expectedValue != null)
             {
-                errorMessage.Append("  Expected value is " + expectedValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
+                errorMessage.Append("  Expected value is " + expectedValue.ToString() + ".");
             }
 
             string packetIDString = string.Empty;
@@ -73,7 +73,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFvN
             {
                 packetIDString = "Type: " + this.PacketType + ", Length: " + this.PacketLength;
             }
-            ValidationResult newError = new ValidationResult(String.Format(errorMessage.ToString(), packetIDString), (object)this, errorType.ToString(), ParserValidationResultSeverity.Error.ToString(), null);
+            ValidationResult newError = new ValidationResult(String.Format(Utility.ConvertEnumToString(errorType), packetIDString) + errorMessage.ToString(), (object)this, errorType.ToString(), ParserValidationResultSeverity.Error.ToString(), null);
             this.Errors.AddResult(newError);
         }
 

@@ -119,27 +119,27 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv1
             object expectedValue,
             bool packetIDAvailable)
         {
-            StringBuilder messageBuilder = new StringBuilder(Utility.ConvertEnumToString(errorType));
+            StringBuilder messageBuilder = new StringBuilder();
 
             if (message != null)
             {
-                messageBuilder.Append("   Error message is " + message.Replace("{", "{{").Replace("}", "}}") + ".");
+                messageBuilder.Append("   Error message is " + message + ".");
             }
 
             if (offendingValue != null)
             {
-                messageBuilder.Append("  Offending value is " + offendingValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
+                messageBuilder.Append("  Offending value is " + offendingValue.ToString() + ".");
             }
 
             if (expectedValue != null)
             {
-                messageBuilder.Append("  Expected value is " + expectedValue.ToString().Replace("{", "{{").Replace("}", "}}") + ".");
+                messageBuilder.Append("  Expected value is " + expectedValue.ToString() + ".");
             }
 
             string mode = "Unknown";
 
             ValidationResult result = new ValidationResult(
-                string.Format(messageBuilder.ToString(), mode),
+                string.Format(Utility.ConvertEnumToString(errorType), mode) + messageBuilder.ToString(),
                 this,
                 errorType.ToString(),
                 ParserValidationResultSeverity.Error.ToString(),
