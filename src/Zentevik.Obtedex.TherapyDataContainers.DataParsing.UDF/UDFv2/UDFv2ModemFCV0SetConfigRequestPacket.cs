@@ -67,7 +67,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2
             get
             {
                 // calc payload length (add support for extension)
-                return ((int)PacketLength - 9 - CRCLength);
+                return ((int)PacketLength - PayloadStart - CRCLength);
             }
         }
 
