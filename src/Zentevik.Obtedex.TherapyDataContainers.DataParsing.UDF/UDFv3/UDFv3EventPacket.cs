@@ -168,8 +168,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv3
                         break;
 
                     default:
-                        var eventEnumString = (SessionPacketLogs)Enum.ToObject(typeof(SessionPacketLogs), eventDictionaryEntry.EventID);
-                        eventDictionaryEntryNode.SetAttribute("EventID", eventEnumString.ToString());
+                        eventDictionaryEntryNode.SetAttribute("EventID", eventValue.ToString());
 
                         break;
                 }
@@ -213,7 +212,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv3
         /// <returns></returns>
         public UInt32 GetFormatId(int currentPosition)
         {
-            return (UInt32)this.RawUDFData[currentPosition];
+            return this.RawUDFData[currentPosition];
         }
     }
 }

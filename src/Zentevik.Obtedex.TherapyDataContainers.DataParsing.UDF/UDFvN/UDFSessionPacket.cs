@@ -68,7 +68,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFvN
             {
                 packetIDString = "LogID: " + LogID.ToString() + ", Timestamp: " + Encore.Utilities.Conversions.CtimeStructureToDateTime(TimeStamp).ToString();
             }
-            ValidationResult newError = new ValidationResult(String.Format(Utility.ConvertEnumToString(errorType), packetIDString) + errorMessage.ToString(), (object)this, errorType.ToString(), ParserValidationResultSeverity.Error.ToString(), null);
+            ValidationResult newError = new ValidationResult(String.Format(Utility.ConvertEnumToString(errorType), packetIDString) + errorMessage.ToString(), this, errorType.ToString(), ParserValidationResultSeverity.Error.ToString(), null);
             this.Errors.AddResult(newError);
         }
 

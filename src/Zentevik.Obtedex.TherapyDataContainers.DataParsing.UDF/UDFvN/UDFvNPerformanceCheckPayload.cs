@@ -42,7 +42,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFvN
 
                 foreach (PerformanceCheckCodeRaw performanceCheckCode in PerformanceCodes)
                 {
-                    performanceChecksParentNode.AppendChild(((PerformanceCheckBase)performanceCheckCode).ToXml(document));
+                    performanceChecksParentNode.AppendChild(performanceCheckCode.ToXml(document));
                 }
                 node.AppendChild(performanceChecksParentNode);
             }
