@@ -50,62 +50,62 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv2
 
                 if (this.Family == FamilyTypes.xPAP && this.FamilyContentVersion == 2)
                 {
-                    XpapFC2PeriodicChannels newRates = XpapFC2PeriodicChannels.Invalid;
+                    XpapFC2PeriodicChannels channelType = XpapFC2PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(XpapFC2PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (XpapFC2PeriodicChannels)Enum.ToObject(typeof(XpapFC2PeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (XpapFC2PeriodicChannels)Enum.ToObject(typeof(XpapFC2PeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
 
                 }
                 else if (this.Family == FamilyTypes.Ventilator && this.FamilyContentVersion == 0)
                 {
-                    VentFC0PeriodicChannels newRates = VentFC0PeriodicChannels.Invalid;
+                    VentFC0PeriodicChannels channelType = VentFC0PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(VentFC0PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (VentFC0PeriodicChannels)Enum.ToObject(typeof(VentFC0PeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (VentFC0PeriodicChannels)Enum.ToObject(typeof(VentFC0PeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
 
                 }
                 else if (this.Family == FamilyTypes.Ventilator && this.FamilyContentVersion == 3)
                 {
-                    VentFC3PeriodicChannels newRates = VentFC3PeriodicChannels.Invalid;
+                    VentFC3PeriodicChannels channelType = VentFC3PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(VentFC3PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (VentFC3PeriodicChannels)Enum.ToObject(typeof(VentFC3PeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (VentFC3PeriodicChannels)Enum.ToObject(typeof(VentFC3PeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
 
                 }
                 else if ((this.Family == FamilyTypes.Ventilator && (this.FamilyContentVersion == 1 || this.FamilyContentVersion == 2)))
                 {
-                    MerlinPeriodicChannels newRates = MerlinPeriodicChannels.Invalid;
+                    MerlinPeriodicChannels channelType = MerlinPeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(MerlinPeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (MerlinPeriodicChannels)Enum.ToObject(typeof(MerlinPeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (MerlinPeriodicChannels)Enum.ToObject(typeof(MerlinPeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
 
                 }
                 else if (this.Family == FamilyTypes.AutoSV && this.FamilyContentVersion == 0)
                 {
-                    AutosvPeriodicChannels newRates = AutosvPeriodicChannels.Invalid;
+                    AutosvPeriodicChannels channelType = AutosvPeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(AutosvPeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (AutosvPeriodicChannels)Enum.ToObject(typeof(AutosvPeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (AutosvPeriodicChannels)Enum.ToObject(typeof(AutosvPeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
 
                 }
                 else if (this.Family == FamilyTypes.Sensor && this.FamilyContentVersion == 0)
                 {
-                    SensorFC0PeriodicChannels newRates = SensorFC0PeriodicChannels.Invalid;
+                    SensorFC0PeriodicChannels channelType = SensorFC0PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(SensorFC0PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (SensorFC0PeriodicChannels)Enum.ToObject(typeof(SensorFC0PeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (SensorFC0PeriodicChannels)Enum.ToObject(typeof(SensorFC0PeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
 
                 }
                 else

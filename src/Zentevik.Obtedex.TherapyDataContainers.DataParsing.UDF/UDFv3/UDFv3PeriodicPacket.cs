@@ -51,12 +51,12 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv3
 
                 if (this.Family == FamilyTypes.xPAP && this.FamilyContentVersion == 6)
                 {
-                    XpapFC6PeriodicChannels newRates = XpapFC6PeriodicChannels.Invalid;
+                    XpapFC6PeriodicChannels channelType = XpapFC6PeriodicChannels.Invalid;
                     if (Enum.IsDefined(typeof(XpapFC6PeriodicChannels), (int)channelDescriptor.ChannelTypeCode))
                     {
-                        newRates = (XpapFC6PeriodicChannels)Enum.ToObject(typeof(XpapFC6PeriodicChannels), channelDescriptor.ChannelTypeCode);
+                        channelType = (XpapFC6PeriodicChannels)Enum.ToObject(typeof(XpapFC6PeriodicChannels), channelDescriptor.ChannelTypeCode);
                     }
-                    channelDescriptorElement.SetAttribute("ChannelType", newRates.ToString());
+                    channelDescriptorElement.SetAttribute("ChannelType", channelType.ToString());
                 }
                 else
                 {
