@@ -16,7 +16,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
     public class DownloadTests
     {
         [Fact]
-        public void Job09_UDFvNDownloadXml()
+        public void UDFvNDownloadXml()
         {
             UDFvNDownload download = new UDFvNDownload();
             download.AddValidPacket(new UDFv2EventPacket { SessionID = 7 });
@@ -41,7 +41,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job10_DownloadBookkeeping()
+        public void DownloadBookkeeping()
         {
             UDFvNDownload download = new UDFvNDownload();
             TherapySession session = new TherapySession { SessionID = 4 };
@@ -73,7 +73,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job10_ProcessPacketsThroughCallersFactory()
+        public void ProcessPacketsThroughCallersFactory()
         {
             UDFvNDownload download = new UDFvNDownload();
             List<UDFPacket> packets = new List<UDFPacket> { new UDFv2EventPacket(), new UDFv2PeriodicPacket(), new UDFInvalidTypePacket() };

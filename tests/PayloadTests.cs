@@ -18,7 +18,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
     public class PayloadTests
     {
         [Fact]
-        public void Job11_ConfigPayloadsXml()
+        public void ConfigPayloadsXml()
         {
             UDFv1ModemFCV0GetConfigResponseID1 apn = new UDFv1ModemFCV0GetConfigResponseID1 { AccessPointName = "apn.example", Username = "user", Password = "secret" };
             XmlElement apnXml = XmlTestHelper.ToXml(apn);
@@ -72,7 +72,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job12_SnoreCounting()
+        public void SnoreCounting()
         {
             SnoreCounter counter = new SnoreCounter(PressureType.IPAP);
             counter.AddSnoreAtPresure(10, 3);
@@ -84,7 +84,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job13_ModemFC0EventFormats()
+        public void ModemFC0EventFormats()
         {
             List<uint> formatIds = UDFv2ModemFCV0Data.FormatIds(new UDFv2EventPacket());
 

@@ -16,7 +16,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
     public class UDFv1Tests
     {
         [Fact]
-        public void Job01_UDFv1ElementDecoding()
+        public void UDFv1ElementDecoding()
         {
             ElementInterval interval = new ElementInterval(2);
             interval.Add(0x46);            // occurrence bit set: Hypopnea, data 2
@@ -68,7 +68,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job02_UDFv1PacketFamilyAndErrors()
+        public void UDFv1PacketFamilyAndErrors()
         {
             UDFv1Packet packet = new UDFv1Packet();
             Assert.Equal(FamilyTypes.xPAP, UDFv1Packet.MapFamily(packet, 0));
@@ -95,7 +95,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job03_UDFv1EventPacket()
+        public void UDFv1EventPacket()
         {
             EventPacket packet = new EventPacket();
             packet.PacketLength = 18;
@@ -132,7 +132,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job04_UDFv1ConfigPacketsXml()
+        public void UDFv1ConfigPacketsXml()
         {
             GetConfigRequestPacket getRequest = new GetConfigRequestPacket();
             getRequest.RawEvents.Add(new RawEvent("Prescription"));
@@ -161,7 +161,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job05_UDFv1DownloadXml()
+        public void UDFv1DownloadXml()
         {
             UDFv1Download download = new UDFv1Download();
             download.AddValidPacket(new EventPacket { PacketLength = 15, RawUDFData = XmlTestHelper.RawData(15, 13) });

@@ -16,7 +16,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
     public class UDFvNPacketTests
     {
         [Fact]
-        public void Job06_UDFv2AndUDFv3SessionPackets()
+        public void UDFv2AndUDFv3SessionPackets()
         {
             UDFv2EventPacket packet = new UDFv2EventPacket();
             packet.Family = FamilyTypes.xPAP;
@@ -92,7 +92,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job07_UDFv2AndUDFv3ConfigPacketsXml()
+        public void UDFv2AndUDFv3ConfigPacketsXml()
         {
             UDFv3GetConfigResponsePacket v3Response = new UDFv3GetConfigResponsePacket();
             v3Response.ConfigStatus = ConfigStatusType.Acknowledge;
@@ -163,7 +163,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.Tests
         }
 
         [Fact]
-        public void Job08_UDFvNPacketErrors()
+        public void UDFvNPacketErrors()
         {
             UDFv2EventPacket session = new UDFv2EventPacket { LogID = SessionPacketLogs.Error, TimeStamp = 60 };
             session.AddError(UDFParserErrorType.DataParseError, "bad", 3, 4, true);
