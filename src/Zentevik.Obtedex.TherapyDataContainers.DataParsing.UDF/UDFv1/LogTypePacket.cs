@@ -16,7 +16,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv1
         /// <summary>
         /// Initializes a new instance of the LogTypePacket class.
         /// </summary>
-        /// <param name="udfFamily">Family of data i.e. X, modem, sensor.</param>
+        /// <param name="udfFamily">Family of data i.e. xPAP, modem, sensor.</param>
         /// <param name="familyVersion">UDF family version.</param>
         public LogTypePacket(FamilyTypes udfFamily, int familyVersion)
             : base(udfFamily, familyVersion)

@@ -84,7 +84,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.UDF.UDFv1
         /// <summary>
         /// Initializes a new instance of the UDFv1Packet class.
         /// </summary>
-        /// <param name="udfFamily">Family of data i.e. X, modem, sensor.</param>
+        /// <param name="udfFamily">Family of data i.e. xPAP, modem, sensor.</param>
         /// <param name="familyVersion">UDF family version.</param>
         public UDFv1Packet(FamilyTypes udfFamily, int familyVersion)
         {
